@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Globalization;
-using VictorMeasuringInterace;
 using System.Windows.Forms;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -87,7 +87,7 @@ namespace ValdeZa
         /// Replaces only the first occurrence. Text without the search string is returned
         /// unchanged.
         /// </summary>
-        String ReplaceFirst(string text, string search, string replace)
+        static String ReplaceFirst(string text, string search, string replace)
         {
             int pos = text.IndexOf(search);
             if (pos < 0) return text;
@@ -100,6 +100,14 @@ namespace ValdeZa
         /// than 100 polls have read nothing, so the result may be partial or empty.
         /// </summary>
         public String WriteAndRead(string towrite)
+        {
+            return WriteAndRead(VoltPort, towrite);
+        }
+
+        /// <summary>
+        /// The exchange itself, on any open port of the supply; MainForm and VoltageLooper use it too.
+        /// </summary>
+        public static String WriteAndRead(System.IO.Ports.SerialPort VoltPort, string towrite)
         {
             // Drains bytes already waiting so a late reply to an earlier command is not taken as
             // the answer to this one.
@@ -565,8 +573,8 @@ namespace ValdeZa
 
         private void openSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Frees the serial port before Form2 opens and resets the controls to the closed
-            // state.
+            // Frees the serial port before VoltageLooper opens and resets the controls to the
+            // closed state.
             StopUpdating();
             Thread.Sleep(100);
             if (VoltPort != null)
@@ -581,7 +589,7 @@ namespace ValdeZa
             comList.Enabled = true;
             controlsPnl.Enabled = false;
             rateBox.Enabled = true;
-            Form2 f = new Form2(this);
+            VoltageLooper f = new VoltageLooper(this);
             f.Show();
         }
 

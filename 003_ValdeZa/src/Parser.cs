@@ -234,7 +234,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">First 4 bits of byte array</param>
         /// <returns>Number from segment.</returns>
-        int Parse7(string input)
+        public int Parse7(string input)
         {
             if (input == "1000") //0
             {
@@ -285,7 +285,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">First 4 bits of the 2nd byte.</param>
         /// <returns>Number from segment.</returns>
-        int Parse10(string input)
+        public int Parse10(string input)
         {
             if (input == "0110") //0
             {
@@ -340,7 +340,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">First 4 bits of third byte.</param>
         /// <returns>Number from segment.</returns>
-        int Parse4(string input)
+        public int Parse4(string input)
         {
             if (input == "0111") //0
             {
@@ -391,7 +391,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">First 4 bits of last byte.</param>
         /// <returns>Number from segment.</returns>
-        int Parse11(string input)
+        public int Parse11(string input)
         {
             if (input == "0111") //0
             {
@@ -422,7 +422,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">First 4 bits of byte 6.</param>
         /// <returns>The position of the comma as an integer, aligned from the right hand side.</returns>
-        int CommaPos(string input)
+        public int CommaPos(string input)
         {
             if (input == "0000") // 3 dps
             {
@@ -445,7 +445,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">Bits 2 and 3 of byte 2.</param>
         /// <returns>-1 if negative or +1 if positive, as a double.</returns>
-        double ParseSign(string input)
+        public double ParseSign(string input)
         {
             if (input == "01")
             {
@@ -460,7 +460,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">Bits 0-7 of the 13th byte.</param>
         /// <returns>String containing the submultiple.</returns>
-        string ParseSub(string input)
+        public string ParseSub(string input)
         {
             if (input == "01101010")
             {
@@ -479,7 +479,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">Bits 0-7 of the 9th byte.</param>
         /// <returns>String representation of the mode</returns>
-        string ParseMode(string input)
+        public string ParseMode(string input)
         {
             if (input == "01101010")
             {
@@ -518,7 +518,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">Bits 0-7 of the 2nd byte.</param>
         /// <returns>String containing AC or DC, representing the respective modes.</returns>
-        string ParseACDC(string input)
+        public string ParseACDC(string input)
         {
             if (input.Substring(4, 1) == "1")
                 return "AC";
@@ -533,7 +533,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">Bit 7 of 2nd byte</param>
         /// <returns>If hold mode is on, true. Otherwise, false.</returns>
-        bool ParseHold(string input)
+        public bool ParseHold(string input)
         {
             // The hold bit is active-low: "0" means hold on.
             if (input.Substring(1, 1) == "1")
@@ -549,7 +549,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">Bits 0-7 of the 2nd byte.</param>
         /// <returns>True if in auto range mode otherwise false.</returns>
-        bool IsAuto(string input)
+        public bool IsAuto(string input)
         {
             if (input.Substring(5, 1) == "1")
                 return true;
@@ -562,7 +562,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">0-7 bits of byte 13.</param>
         /// <returns>The ohm submultiple.</returns>
-        string ParseOhmMode(string input)
+        public string ParseOhmMode(string input)
         {
             if (input == "01101101")
                 return "k";
@@ -575,7 +575,7 @@ namespace ValdeZa
         /// <summary>
         /// True when the high nibble of byte 3 shows the nano sign in capacitance mode.
         /// </summary>
-        bool ParseNano(string input)
+        public bool ParseNano(string input)
         {
             if(input == "1010")
             {
@@ -590,7 +590,7 @@ namespace ValdeZa
         /// </summary>
         /// <param name="input">Bits 0-3 of byte 3.</param>
         /// <returns>1 = max, 2 = min, 0 = neither</returns>
-        int ParseMaxMin(string input)
+        public int ParseMaxMin(string input)
         {
             if (input == "1000")
                 return 1;
@@ -603,7 +603,7 @@ namespace ValdeZa
         /// <summary>
         /// Bit 2 of byte 1 is active-low: "0" means relative mode is on.
         /// </summary>
-        bool ParseRel(string input)
+        public bool ParseRel(string input)
         {
             if (input.Substring(2, 1) == "0")
                 return true;

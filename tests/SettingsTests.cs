@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Xunit;
+
+namespace ValdeZa.Tests
+{
+    public class SettingsTests
+    {
+        [Fact]
+        public void SettingsPersistAcrossStarts()
+        {
+            string config = Bench.Config();
+            MainForm form = Bench.Open(config);
+            Bench.Answer((Action<Form>)(dialog =>
+            {
+                SettingsForm settings = (SettingsForm)dialog;
+                settings.minimizeChk.Checked = settings.emkeyChk.Checked = true;
+                ((Button)settings.AcceptButton).PerformClick();
+            }));
+            Bench.Click(form, "settingsBtn");
+            Bench.Click(form, "showmbarBtn");
+            Bench.Close(form);
+
+            AppSettings saved;
+            using (Stream stream = File.OpenRead(Path.Combine(config, "InstruMan", "preferences.ims")))
+                saved = (AppSettings)new XmlSerializer(typeof(AppSettings)).Deserialize(stream);
+            Assert.True(saved.MinimizeOnClose && saved.EmergencyStop);
+            Assert.False(saved.MeasurementsBarVisible || saved.AutoSave || saved.CheckForUpdates);
+            form = Bench.Open(config);
+            Assert.False(Bench.Get<ToolStrip>(form, "measToolBar").Visible);
+            Assert.True(Bench.Get<AppSettings>(form, "Settings").MinimizeOnClose);
+            Bench.Close(form);
+        }
+
+        /// <summary>
+        /// The feed stand-in of stubs/updatefeed, serving the version given.
+        /// </summary>
+        static Process Feed(string version, int port)
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "stubs"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            Process feed = Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", "updatefeed", "updatefeed.py") + " " + port + " " + version) { UseShellExecute = false });
+            Bench.Pump(1000);
+            return feed;
+        }
+
+        [Fact]
+        public void UpdateCheckAsksOnlyForANewerVersion()
+        {
+            MainForm form = Bench.Open();
+            MethodInfo check = typeof(MainForm).GetMethod("CheckUpdates", BindingFlags.Instance | BindingFlags.NonPublic);
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            try
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:18431/");
+                Assert.False((bool)check.Invoke(form, null));
+                foreach (string version in new[] { "1.25", "1.00" })
+                    using (Process feed = Feed(version, 18431))
+                    {
+                        List<string> seen = Bench.Answer("No");
+                        Assert.True((bool)check.Invoke(form, null));
+                        Bench.Pump(300);
+                        Assert.Equal(version == "1.25", seen.Any(text => text.Contains("A new version is available!")));
+                        feed.Kill();
+                    }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                Bench.Answer();
+            }
+            Bench.Close(form);
+        }
+    }
+}
