@@ -79,12 +79,15 @@ namespace ValdeZa.Tests
             tree.Nodes.Add("second");
             tree.SelectedNode = tree.Nodes[0];
             tree.SelectedNode = tree.Nodes[1];
-            foreach (string name in new[] { "first", " ", "renamed" })
+            foreach (string name in new[] { "second", " ", "renamed" })
             {
-                NodeLabelEditEventArgs edit = new NodeLabelEditEventArgs(tree.Nodes[0], name);
                 if (name != "renamed") Bench.Answer("OK");
-                typeof(MainForm).GetMethod("prjlistTree_AfterLabelEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { tree, edit });
-                Assert.Equal(name != "renamed", edit.CancelEdit);
+                tree.Nodes[0].BeginEdit();
+                Bench.Pump(100);
+                tree.Controls.OfType<TextBox>().Single().Text = name;
+                tree.Nodes[0].EndEdit(false);
+                Bench.Pump(300);
+                Assert.Equal(name == "renamed" ? "renamed" : "first", tree.Nodes[0].Text);
             }
             Assert.True(Bench.Get<System.Collections.Generic.Dictionary<string, MemoryStream>>(form, "logchartStreams").ContainsKey("renamed"));
             Bench.Close(form);

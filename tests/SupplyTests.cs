@@ -30,7 +30,7 @@ namespace ValdeZa.Tests
         /// <summary>
         /// Sets the stand-in back to 12.0 V, 4.5 A, output off, whatever ran before.
         /// </summary>
-        public static void Reset()
+        static void Reset()
         {
             using (SerialPort port = new SerialPort(Port, 9600, Parity.None, 8, StopBits.One))
             {
@@ -42,7 +42,7 @@ namespace ValdeZa.Tests
         /// <summary>
         /// Opens the supply from the toolbar as a user does.
         /// </summary>
-        public static MainForm OpenSupply()
+        internal static MainForm OpenSupply()
         {
             Reset();
             MainForm form = Bench.Open();
@@ -92,7 +92,9 @@ namespace ValdeZa.Tests
         public void PortThatCannotOpenLeavesControlsClosed()
         {
             MainForm form = Bench.Open();
-            Bench.Get<ToolStripComboBox>(form, "tscomList").Text = "/dev/ttyUSB-missing";
+            // A port that was listed and has gone since, as when the supply is unplugged.
+            ToolStripComboBox ports = Bench.Get<ToolStripComboBox>(form, "tscomList");
+            ports.SelectedIndex = ports.Items.Add("/dev/ttyUSB-missing");
             var seen = Bench.Answer("OK");
             Bench.Click(form, "tsselectBtn");
             Assert.Contains("Error while opening COM port!", seen.Single());

@@ -114,7 +114,9 @@ namespace ValdeZa
             int len = VoltPort.BytesToRead;
             string toret = "";
             byte[] bytesread = new byte[len];
-            VoltPort.Read(bytesread, 0, len);
+            // Mono's serial port waits for data even when asked for none, so empty reads are
+            // skipped here and below.
+            if (len > 0) VoltPort.Read(bytesread, 0, len);
             VoltPort.Write(towrite);
             Thread.Sleep(25);
             bool toloop = true;
@@ -126,7 +128,7 @@ namespace ValdeZa
             {
                 len = VoltPort.BytesToRead;
                 char[] charsread = new char[len];
-                VoltPort.Read(charsread, 0, len);
+                if (len > 0) VoltPort.Read(charsread, 0, len);
                 string temp = new string(charsread);
                 oldtemp += temp;
                 if (oldtemp.Contains("OK\r"))
