@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,6 +36,7 @@ namespace ValdeZa.Tests
             Bench.Answer("No");
             Bench.Click(form, "newprjBtn");
             Assert.Empty(tree.Nodes);
+            Assert.Empty(Bench.Get<Dictionary<string, MemoryStream>>(form, "logchartStreams"));
             Assert.Equal(0, dmm.Series[0].Points.Count);
             Assert.Equal("SelneNor InstruMan", form.Text);
 
@@ -50,6 +52,9 @@ namespace ValdeZa.Tests
             Assert.Equal("Water", materials.SelectedItem);
             tree.SelectedNode = tree.Nodes[0];
             Assert.Equal(1.2, log.Series["Current"].Points.Single().YValues[0]);
+            Bench.Click(form, "delTsBtn");
+            Assert.False(Bench.Get<Dictionary<string, MemoryStream>>(form, "logchartStreams").ContainsKey(names[0]));
+            Assert.Equal(names.Skip(1), tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Bench.Close(form);
         }
 
@@ -89,7 +94,7 @@ namespace ValdeZa.Tests
                 Bench.Pump(300);
                 Assert.Equal(name == "renamed" ? "renamed" : "first", tree.Nodes[0].Text);
             }
-            Assert.True(Bench.Get<System.Collections.Generic.Dictionary<string, MemoryStream>>(form, "logchartStreams").ContainsKey("renamed"));
+            Assert.True(Bench.Get<Dictionary<string, MemoryStream>>(form, "logchartStreams").ContainsKey("renamed"));
             Bench.Close(form);
         }
     }

@@ -456,12 +456,11 @@ namespace ValdeZa
 
         #region Logs and projects
         /// <summary>
-        /// The four charts of the log that is left are kept under its name. A node that has
-        /// just been removed no longer belongs to the tree and is not stored again.
+        /// The four charts of the log that is left are kept under its name.
         /// </summary>
         private void prjlistTree_BeforeSelect(object sender, TreeViewCancelEventArgs e)
         {
-            if (prjlistTree.SelectedNode != null && prjlistTree.SelectedNode.TreeView != null)
+            if (prjlistTree.SelectedNode != null)
                 StoreCharts(prjlistTree.SelectedNode.Text);
         }
 
@@ -565,10 +564,12 @@ namespace ValdeZa
 
         /// <summary>
         /// Reads a project back and shows its first log; a file that is not a project throws
-        /// before anything changes.
+        /// before anything changes. An empty path (LoadFileExt going back to no project) reads
+        /// nothing.
         /// </summary>
         public void LoadFile(string path)
         {
+            if (path == "") return;
             SerializerClass project;
             using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 project = (SerializerClass)new BinaryFormatter().Deserialize(stream);

@@ -655,11 +655,12 @@ namespace ValdeZa
         {
             if (prjlistTree.SelectedNode != null)
             {
-                // The chart data streams are keyed by the node text, so they are removed under the
-                // selected node's name before the node itself goes.
-                logchartStreams.Remove(prjlistTree.SelectedNode.Text); dmmchartStreams.Remove(prjlistTree.SelectedNode.Text);
-                heatchartStreams.Remove(prjlistTree.SelectedNode.Text); powchartStreams.Remove(prjlistTree.SelectedNode.Text);
+                // The chart data streams are keyed by the node text. Removing the node selects
+                // another one, which stores the charts under the old name, so the node goes first.
+                string name = prjlistTree.SelectedNode.Text;
                 prjlistTree.SelectedNode.Remove();
+                logchartStreams.Remove(name); dmmchartStreams.Remove(name);
+                heatchartStreams.Remove(name); powchartStreams.Remove(name);
             }
         }
 
@@ -667,8 +668,8 @@ namespace ValdeZa
         {
             if (MessageBox.Show("Are you sure you want to delete all logs?", "Erasing logs", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                logchartStreams.Clear(); dmmchartStreams.Clear(); heatchartStreams.Clear(); powchartStreams.Clear();
                 prjlistTree.Nodes.Clear();
+                logchartStreams.Clear(); dmmchartStreams.Clear(); heatchartStreams.Clear(); powchartStreams.Clear();
                 logChart.Series[0].Points.Clear();
                 logChart.Series[1].Points.Clear();
                 dmmChart.Series[0].Points.Clear();
