@@ -41,5 +41,16 @@ namespace ValdeZa.Tests
             }
             Bench.Close(form);
         }
+
+        [Fact]
+        public void SaveImageWritesThePng()
+        {
+            MainForm form = Bench.Open();
+            string path = Path.Combine(Bench.Folder(), "heat.png");
+            Bench.Answer(path);
+            Bench.Click(form, "heatSaveImageToolStripMenuItem");
+            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, File.ReadAllBytes(path).Take(4));
+            Bench.Close(form);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -85,6 +86,21 @@ namespace ValdeZa.Tests
             string[] rows = File.ReadAllLines(csv);
             Assert.Equal("Time(s);Time;Voltage;Current", rows[0]);
             Assert.Equal(volts.Count + 1, rows.Length);
+            Bench.Close(form);
+        }
+
+        [Fact]
+        public void SyncedStartAndStopDriveEveryInstrument()
+        {
+            Reset();
+            MainForm form = Bench.Open(null, ParserTests.Volts1234DC);
+            Bench.Get<ToolStripComboBox>(form, "tscomList").Text = Port;
+            List<string> seen = Bench.Answer("OK");
+            Bench.Click(form, "syncstartBtn");
+            Assert.Contains("Choose a material", seen.Single());
+            Assert.True(Bench.Get<ToolStripButton>(form, "tscloseBtn").Enabled && Bench.Get<ToolStripButton>(form, "tsstopmultimBtn").Enabled && Bench.Get<ToolStripButton>(form, "stopPowBtn").Enabled);
+            Bench.Click(form, "syncstopBtn");
+            Assert.True(Bench.Get<ToolStripButton>(form, "tsselectBtn").Enabled && Bench.Get<ToolStripButton>(form, "tsstartmultimBtn").Enabled && Bench.Get<ToolStripButton>(form, "startPowBtn").Enabled);
             Bench.Close(form);
         }
 
