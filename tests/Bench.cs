@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -116,7 +117,7 @@ namespace ValdeZa.Tests
             timer.Interval = 100;
             timer.Tick += delegate
             {
-                foreach (Form dialog in new List<Form>(Application.OpenForms.Cast()))
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!dialog.Modal || queue.Count == 0) continue;
                     timer.Stop();
@@ -135,11 +136,6 @@ namespace ValdeZa.Tests
             };
             timer.Start();
             return seen;
-        }
-
-        static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form form in forms) yield return form;
         }
 
         static string Texts(Control control)

@@ -19,7 +19,7 @@ namespace ValdeZa.Tests
             "00 64 00 00 B0 00 A0 80 00 A9 A0 70 00 00",
         };
 
-        static List<string> AddMaterial(MainForm form, string name, string expression, params object[] answers)
+        internal static List<string> AddMaterial(MainForm form, string name, string expression, params object[] answers)
         {
             List<string> seen = Bench.Answer(answers);
             Bench.Click(form, "addMaterialToolStripMenuItem");

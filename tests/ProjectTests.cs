@@ -22,10 +22,7 @@ namespace ValdeZa.Tests
             Bench.Click(form, "addTsBtn");
             Assert.Equal(0, log.Series["Voltage"].Points.Count);
             dmm.Series[0].Points.AddXY(2.0, 21.5, 45000.5);
-            Bench.Click(form, "addMaterialToolStripMenuItem");
-            Bench.Get<TextBox>(form, "nameBox").Text = "Water";
-            Bench.Get<TextBox>(form, "expressionBox").Text = "4.18";
-            Bench.Click(form, "okBtn");
+            HeatAndPowerTests.AddMaterial(form, "Water", "4.18");
             materials.SelectedIndex = 0;
             string[] names = tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
 

@@ -118,26 +118,12 @@ namespace ValdeZa
         }
 
         /// <summary>
-        /// Opens the supply's port as Form1 does and starts polling it. Like the meter, it warns
-        /// without a log and refuses when the stopwatch is behind the chart's last point.
+        /// Opens the supply's port as Form1 does and starts polling it, once CanLogOnto allows,
+        /// as the meter does.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            if (!DoesProjectExist())
-            {
-                err.Hide(this);
-                err.ToolTipTitle = "Pay attention!!!";
-                err.ToolTipIcon = ToolTipIcon.Warning;
-                err.IsBalloon = true;
-                err.Show("You are logging data without creating a log! By doing so you can only export data, but you won't be able to save it." + Environment.NewLine + "If you want to associate this data to a Log please stop recording and create a Log first!", this, new Point(20, 5), 10000);
-            }
-            double lastXVal = 0;
-            if (logChart.Series[0].Points.Count > 0) lastXVal = logChart.Series[0].Points.Last().XValue;
-            if (logger.Elapsed.TotalSeconds + 1 < lastXVal)
-            {
-                MessageBox.Show("Can't overwrite old chart data! First clear the chart or create a new experiment using the left toolbox", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                return;
-            }
+            if (!CanLogOnto(logChart)) return;
             tscomList.Enabled = false;
             tsselectBtn.Enabled = false;
             VoltPort = new SerialPort(tscomList.Text, 9600, Parity.None, 8, StopBits.One);

@@ -351,10 +351,9 @@ namespace ValdeZa
         #endregion
 
         /// <summary>
-        /// Warns but still starts when no log exists. The data can then be exported but not stored
-        /// in a log.
+        /// Shared by the supply and the meter before they log onto their chart.
         /// </summary>
-        private void startmultimBtn_Click(object sender, EventArgs e)
+        private bool CanLogOnto(Chart chart)
         {
             if (!DoesProjectExist())
             {
@@ -365,11 +364,24 @@ namespace ValdeZa
                 err.Show("You are logging data without creating a log! By doing so you can only export data, but you won't be able to save it." + Environment.NewLine + "If you want to associate this data to a Log please stop recording and create a Log first!", this, new Point(20, 5), 10000);
             }
             double lastXVal = 0;
-            if (dmmChart.Series[0].Points.Count > 0) lastXVal = dmmChart.Series[0].Points.Last().XValue;
-            // The shared stopwatch must be at or past the last meter X value, with one second of
+            if (chart.Series[0].Points.Count > 0) lastXVal = chart.Series[0].Points.Last().XValue;
+            // The shared stopwatch must be at or past the chart's last X value, with one second of
             // slack. Otherwise new points would land behind old ones on the time axis.
-            if (logger.Elapsed.TotalSeconds + 1 < lastXVal) MessageBox.Show("Can't overwrite old chart data! First clear the chart or create a new experiment using the left toolbox", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            else
+            if (logger.Elapsed.TotalSeconds + 1 < lastXVal)
+            {
+                MessageBox.Show("Can't overwrite old chart data! First clear the chart or create a new experiment using the left toolbox", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Warns but still starts when no log exists. The data can then be exported but not stored
+        /// in a log.
+        /// </summary>
+        private void startmultimBtn_Click(object sender, EventArgs e)
+        {
+            if (CanLogOnto(dmmChart))
             {
                 string selectedDevice = tsdmmList.SelectedItem.ToString();
                 // The vendor and product IDs are cut out of the device path: the text between the
