@@ -9,6 +9,9 @@ namespace ValdeZa.Tests
         [InlineData("2x^1", 3, 1, 2, 0, 8, 4)]
         [InlineData("4.18", 30, 20, 5, 0, 41.8, 8.36)]
         [InlineData("-0.5x^3+2x^1-1", 2, 0, 1, 0, 0, 0)]
+        [InlineData("x^2+3", 3, 0, 1, 0, 18, 18)]
+        [InlineData("3x^2-x^1", 2, 0, 2, 0, 6, 3)]
+        [InlineData("3x^2+5x+2", 2, 0, 1, 0, 22, 22)]
         public void PolynomialIntegratorIntegratesTerms(string expression, double T2, double T1, double t2, double t1, double dq, double pow)
         {
             PolynomialIntegrator integrator = new PolynomialIntegrator();

@@ -2,8 +2,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using USBHIDDRIVER;
 using Xunit;
 
 namespace ValdeZa.Tests
@@ -32,12 +34,25 @@ namespace ValdeZa.Tests
                 string light = Bench.Get<Label>(form, "dcLbl").ForeColor == Color.Red ? "DC" : Bench.Get<Label>(form, "acLbl").ForeColor == Color.Red ? "AC" : "";
                 seen.Add(dmmLbl.Text + "|" + light + "|" + chart.ChartAreas[0].AxisY.Title);
             };
+            // The lights change on the UI thread only.
+            int ui = Thread.CurrentThread.ManagedThreadId;
+            bool offThread = false;
+            Bench.Get<Label>(form, "dcLbl").ForeColorChanged += delegate { offThread |= Thread.CurrentThread.ManagedThreadId != ui; };
             Bench.Click(form, "tsstartmultimBtn");
             Bench.Until(() => seen.Count >= 5);
-            Bench.Click(form, "tsstopmultimBtn");
-            int count = chart.Series[0].Points.Count;
+            Assert.False(offThread);
             Assert.Equal(new[] { "12.34 V|DC|Volts", "1.234 A|AC|Volts DC", "4.70 kΩ|AC|Amperes AC", "21.5 °C|AC|Ohm", "Out of range!|DC|Celsius Degrees" }, seen.Take(5));
             Assert.Equal(new[] { 12.34, 1.234, 4700, 21.5 }, chart.Series[0].Points.Take(4).Select(p => p.YValues[0]));
+            // Clearing while logging starts the time again from zero, and it keeps running.
+            Bench.Click(form, "clearDMMChartToolStripMenuItem");
+            Bench.Until(() => chart.Series[0].Points.Count >= 2);
+            Assert.True(chart.Series[0].Points[1].XValue > chart.Series[0].Points[0].XValue);
+            Assert.True(chart.Series[0].Points[0].XValue < 1);
+            Bench.Click(form, "tsstopmultimBtn");
+            // A buffer that holds only empty reports adds nothing.
+            lock (USBInterface.usbBuffer.SyncRoot) USBInterface.usbBuffer.Add(null);
+            form.LogDMM(null, System.EventArgs.Empty);
+            int count = chart.Series[0].Points.Count;
             Bench.Pump(1200);
             Assert.Equal(count, chart.Series[0].Points.Count);
 

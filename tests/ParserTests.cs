@@ -46,6 +46,10 @@ namespace ValdeZa.Tests
             Assert.Equal("4.70 kΩ", ohms.Value);
             Assert.Equal("Ohm", ohms.LongUnitOfMeasure);
             Assert.Equal(4700, ohms.RectifiedValue, 9);
+            // In ohm mode byte 13's micro pattern is no prefix.
+            Parser plain = Parse("00 64 00 00 90 00 C0 80 00 6D 40 70 00 6A");
+            Assert.Equal("4.70 Ω", plain.Value);
+            Assert.Equal(4.7, plain.RectifiedValue, 9);
             Parser farads = Parse("00 64 00 A0 90 00 A0 80 00 89 40 70 00 00");
             Assert.Equal("47.0 nF", farads.Value);
             Assert.Equal(47e-9, farads.RectifiedValue, 15);

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Xunit;
@@ -39,6 +40,31 @@ namespace ValdeZa.Tests
             Bench.Close(form);
         }
 
+        [Fact]
+        public void TurningAutosaveOffWhileItSavesGoesOn()
+        {
+            MainForm form = Bench.Open();
+            // The worker saves without a pause, so it is mostly waiting for this thread.
+            Bench.Get<AppSettings>(form, "Settings").AutoSaveTimeout = 0;
+            bool hung = false;
+            foreach (bool on in new[] { true, false })
+            {
+                Bench.Answer((Action<Form>)(dialog =>
+                {
+                    ((SettingsForm)dialog).autosaveChk.Checked = on;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }));
+                Thread worker = Bench.Get<Thread>(form, "autosavethread");
+                ManualResetEvent done = new ManualResetEvent(false);
+                new Thread(() => { if (!done.WaitOne(10000) && worker != null) { hung = true; worker.Abort(); } }).Start();
+                Bench.Click(form, "settingsBtn");
+                done.Set();
+            }
+            Assert.False(hung);
+            Assert.Null(Bench.Get<Thread>(form, "autosavethread"));
+            Bench.Close(form);
+        }
+
         /// <summary>
         /// The feed stand-in of stubs/updatefeed, serving the version given.
         /// </summary>
@@ -61,11 +87,12 @@ namespace ValdeZa.Tests
             {
                 WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:18431/");
                 Assert.False((bool)check.Invoke(form, null));
-                foreach (string version in new[] { "1.25", "1.00" })
+                foreach (string version in new[] { "1.25", "1.00", "beta" })
                     using (Process feed = Feed(version, 18431))
                     {
                         List<string> seen = Bench.Answer("No");
-                        Assert.True((bool)check.Invoke(form, null));
+                        // A version that can't be read fails the check.
+                        Assert.Equal(version != "beta", (bool)check.Invoke(form, null));
                         Bench.Pump(300);
                         Assert.Equal(version == "1.25", seen.Any(text => text.Contains("A new version is available!")));
                         feed.Kill();

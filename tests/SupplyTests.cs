@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -86,6 +87,15 @@ namespace ValdeZa.Tests
             string[] rows = File.ReadAllLines(csv);
             Assert.Equal("Time(s);Time;Voltage;Current", rows[0]);
             Assert.Equal(volts.Count + 1, rows.Length);
+
+            // Opening again ends the polling of the earlier open, which may be sleeping out its rate.
+            Bench.Get<ToolStripNumberControl>(form, "tsrateBox").Value = 3000;
+            Bench.Click(form, "tsselectBtn");
+            Thread poller = Bench.Get<Thread>(form, "updthread");
+            Bench.Click(form, "tscloseBtn");
+            Bench.Click(form, "tsselectBtn");
+            Bench.Until(() => !poller.IsAlive, 6000);
+            Bench.Click(form, "tscloseBtn");
             Bench.Close(form);
         }
 

@@ -77,8 +77,9 @@ namespace ValdeZa
                         // sees it and exits.
                         shouldstopautosave = true;
                         autosavesleep.Set();
-                        // Waits for the worker to leave its loop before the reference is dropped.
-                        autosavethread.Join();
+                        // Waits for the worker to leave its loop before the reference is dropped,
+                        // serving meanwhile the save that it may be invoking on this thread.
+                        while (!autosavethread.Join(10)) Application.DoEvents();
                         autosavethread = null;
                     }
                 }
@@ -411,14 +412,12 @@ namespace ValdeZa
             SyndicationFeed feed;
             try
             {
-                reader = XmlReader.Create(uri);
-                feed = SyndicationFeed.Load(reader);
-                reader.Close();
+                using (reader = XmlReader.Create(uri))
+                    feed = SyndicationFeed.Load(reader);
             }
-            catch (WebException)
+            catch (Exception)
             {
-                // Only WebException is caught. When the feed cannot be fetched, the result is
-                // false.
+                // When the feed cannot be fetched or read, the result is false.
                 return false;
             }
             // Resources.Version is parsed the same way as the feed title, so the two numbers are
@@ -436,8 +435,12 @@ namespace ValdeZa
                     // The version is the 4 characters that start 10 characters after "InstruMan",
                     // skipping the name and one separator. For "InstruMan 1.25 Release", IndexOf
                     // gives 0, pos becomes 10 and Substring gives "1.25". en-US parsing makes '.'
-                    // the decimal separator on any machine locale.
-                    if (Convert.ToDouble(title.Substring(pos, size), new CultureInfo("en-US").NumberFormat) > current)
+                    // the decimal separator on any machine locale. A version that can't be read
+                    // fails the check.
+                    double latest;
+                    if (pos + size > title.Length || !double.TryParse(title.Substring(pos, size), NumberStyles.Float | NumberStyles.AllowThousands, new CultureInfo("en-US").NumberFormat, out latest))
+                        return false;
+                    if (latest > current)
                     {
                         if (MessageBox.Show("A new version is available! Do you want do download?","Update available!", 
                             MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)

@@ -112,9 +112,12 @@ namespace ValdeZa
         }
 
         #region Power supply
+        /// <summary>
+        /// One exchange at a time: a command waits for a running GETD of the polling thread.
+        /// </summary>
         public String WriteAndRead(string towrite)
         {
-            return Form1.WriteAndRead(VoltPort, towrite);
+            lock (VoltPort) return Form1.WriteAndRead(VoltPort, towrite);
         }
 
         /// <summary>
@@ -231,13 +234,14 @@ namespace ValdeZa
         }
 
         /// <summary>
-        /// The polling thread: GETD every lograte ms (tsrateBox's minimum is 50).
+        /// The polling thread: GETD every lograte ms (tsrateBox's minimum is 50). A thread of an
+        /// earlier open that wakes after the next open has started ends too.
         /// </summary>
         public void StartUpdating()
         {
             shouldStop = false;
             istimeout = false;
-            while (!shouldStop)
+            while (!shouldStop && updthread == Thread.CurrentThread)
             {
                 if (!istimeout)
                 {

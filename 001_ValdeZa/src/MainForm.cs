@@ -152,7 +152,7 @@ namespace ValdeZa
                         // Voltage and Current are read at the same index, which assumes both
                         // series always get points together.
                         for (int i = 0; i < logChart.Series["Voltage"].Points.Count; i++)
-                            sw.WriteLine(logChart.Series["Voltage"].Points[i].XValue + ";" + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).Millisecond + ";" + logChart.Series["Voltage"].Points[i].YValues[0].ToString("F1") + ";" + logChart.Series["Current"].Points[i].YValues[0].ToString("F1"));
+                            sw.WriteLine(logChart.Series["Voltage"].Points[i].XValue + ";" + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).Millisecond.ToString("000") + ";" + logChart.Series["Voltage"].Points[i].YValues[0].ToString("F1") + ";" + logChart.Series["Current"].Points[i].YValues[0].ToString("F1"));
                         
                     }
                     if (!isVoltage && isDMM)
@@ -160,7 +160,7 @@ namespace ValdeZa
                         topHeading = "Time(s);Time;" + dmmChart.ChartAreas[0].AxisY.Title;
                         sw.WriteLine(topHeading);
                         for (int i = 0; i < dmmChart.Series[0].Points.Count; i++)
-                            sw.WriteLine(dmmChart.Series[0].Points[i].XValue + ";" + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).Millisecond + ";" + dmmChart.Series[0].Points[i].YValues[0].ToString());
+                            sw.WriteLine(dmmChart.Series[0].Points[i].XValue + ";" + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).Millisecond.ToString("000") + ";" + dmmChart.Series[0].Points[i].YValues[0].ToString());
 
                     }
                     if (isVoltage && isDMM)
@@ -177,10 +177,10 @@ namespace ValdeZa
                         for (int i = 0; i < max; i++)
                         {
                             if (i < logChart.Series["Voltage"].Points.Count)
-                                sw.Write(logChart.Series["Voltage"].Points[i].XValue + ";" + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).Millisecond + ";" + logChart.Series["Voltage"].Points[i].YValues[0].ToString("F1") + ";" + logChart.Series["Current"].Points[i].YValues[0].ToString("F1"));
+                                sw.Write(logChart.Series["Voltage"].Points[i].XValue + ";" + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(logChart.Series["Voltage"].Points[i].YValues[1]).Millisecond.ToString("000") + ";" + logChart.Series["Voltage"].Points[i].YValues[0].ToString("F1") + ";" + logChart.Series["Current"].Points[i].YValues[0].ToString("F1"));
                             else sw.Write(";;;");
                             if (i < dmmChart.Series[0].Points.Count)
-                                sw.Write(";;" + dmmChart.Series[0].Points[i].XValue + ";" + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).Millisecond + ";" + dmmChart.Series[0].Points[i].YValues[0].ToString());
+                                sw.Write(";;" + dmmChart.Series[0].Points[i].XValue + ";" + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).ToLongTimeString() + "." + DateTime.FromOADate(dmmChart.Series[0].Points[i].YValues[1]).Millisecond.ToString("000") + ";" + dmmChart.Series[0].Points[i].YValues[0].ToString());
                             sw.Write(Environment.NewLine);
                         }
                     }
@@ -239,22 +239,23 @@ namespace ValdeZa
 
         #region Logging DMM data
         /// <summary>
-        /// Runs on the USB read callback, not the UI thread, which is why every control update
-        /// below goes through the Invoke helpers.
+        /// Runs on the USB read callback, not the UI thread, so it first moves itself onto the UI
+        /// thread, where the labels and the charts are read and written.
         /// </summary>
         public void LogDMM(object sender, EventArgs e)
         {
-            
+            if (InvokeRequired) { Invoke(new EventHandler(LogDMM), sender, e); return; }
             // Only the oldest buffered report is handled on each call.
             if (USBInterface.usbBuffer.Count > 0)
             {
                 byte[] inputBytes = null;
                 int i = 0; 
                 // Null entries at the front of the shared buffer are dropped under its lock before
-                // the first real report is taken.
-                while (((byte[])USBInterface.usbBuffer[i])==null)
+                // the first real report is taken; a buffer of nulls alone leaves nothing to take.
+                while (USBInterface.usbBuffer.Count > i && ((byte[])USBInterface.usbBuffer[i])==null)
                     lock(USBInterface.usbBuffer.SyncRoot)
                     USBInterface.usbBuffer.RemoveAt(i); 
+                if (USBInterface.usbBuffer.Count == 0) return;
                 inputBytes = (byte[])USBInterface.usbBuffer[0];
                 lock (USBInterface.usbBuffer.SyncRoot) USBInterface.usbBuffer.RemoveAt(0);
                 // Elapsed time and wall-clock time are taken together, so the chart X value and
@@ -430,14 +431,14 @@ namespace ValdeZa
             logChart.Series[0].Points.Clear();
             logChart.Series[1].Points.Clear();
             // Every clear resets the shared stopwatch, which also moves the time origin for the
-            // chart that was not cleared.
-            logger.Reset();
+            // chart that was not cleared; a running one goes on from zero.
+            if (logger.IsRunning) logger.Restart(); else logger.Reset();
         }
 
         private void clearDMMChartToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dmmChart.Series[0].Points.Clear();
-            logger.Reset();
+            if (logger.IsRunning) logger.Restart(); else logger.Reset();
         }
 
         private void clearBothToolStripMenuItem_Click(object sender, EventArgs e)
@@ -445,7 +446,7 @@ namespace ValdeZa
             logChart.Series[0].Points.Clear();
             logChart.Series[1].Points.Clear();
             dmmChart.Series[0].Points.Clear();
-            logger.Reset();
+            if (logger.IsRunning) logger.Restart(); else logger.Reset();
         }
 
         private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

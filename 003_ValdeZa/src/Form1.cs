@@ -101,7 +101,8 @@ namespace ValdeZa
         /// </summary>
         public String WriteAndRead(string towrite)
         {
-            return WriteAndRead(VoltPort, towrite);
+            // One exchange at a time: a command waits for a running GETD of the polling thread.
+            lock (VoltPort) return WriteAndRead(VoltPort, towrite);
         }
 
         /// <summary>
@@ -368,7 +369,9 @@ namespace ValdeZa
             logger = new Stopwatch();
 
             logger.Start();
-            while (!shouldStop)
+            // A thread of an earlier open that wakes after the next open has started ends too,
+            // and leaves the new time base running.
+            while (!shouldStop && updthread == Thread.CurrentThread)
             {
                 bool ignore = false;
                 if (!istimeout)
@@ -417,7 +420,7 @@ namespace ValdeZa
                     Thread.Sleep(100);
                 }
             }
-            logger.Stop();
+            if (updthread == Thread.CurrentThread) logger.Stop();
         }
         delegate void SetTextCallback(decimal voltage, decimal current);
         /// <summary>
@@ -530,6 +533,7 @@ namespace ValdeZa
                     if (volcraftLog && dmmLog)
                     {
                         toser = "Time;Voltage;Current;;Time;" + dmmChart.ChartAreas[0].AxisY.Title;
+                        outputFile.WriteLine(toser);
                         int loops;
                         // Rows run to the longer of the two logs. Cells of the shorter log are
                         // left empty past its end.
@@ -549,7 +553,7 @@ namespace ValdeZa
                             }
                             else
                             {
-                                outputFile.Write(";;;");
+                                outputFile.Write(";;");
                             }
                             if (i < dmmChart.Series[0].Points.Count)
                             {
@@ -610,20 +614,23 @@ namespace ValdeZa
 
         private Parser prs;
         /// <summary>
-        /// Raised by the USB buffer event, so chart and label text go through the Invoke wrappers.
+        /// Raised by the USB buffer event on the reader's thread, so it first moves itself onto the
+        /// UI thread, where the labels and the chart are read and written.
         /// Null entries at the head of the shared buffer are discarded. Removal is locked on
         /// SyncRoot because the reader adds to the same list.
         /// </summary>
         public void LogDMM(object sender, EventArgs e)
         {
+            if (InvokeRequired) { Invoke(new EventHandler(LogDMM), sender, e); return; }
             if (USBInterface.usbBuffer.Count > 0)
             {
                 byte[] curbyte = null;
                 int cnt = 0;
-                while (((byte[])USBInterface.usbBuffer[cnt]) == null)
+                while (USBInterface.usbBuffer.Count > cnt && ((byte[])USBInterface.usbBuffer[cnt]) == null)
                 {
                     lock (USBInterface.usbBuffer.SyncRoot) { USBInterface.usbBuffer.RemoveAt(0); };
                 }
+                if (USBInterface.usbBuffer.Count == 0) return;
                 curbyte = (byte[])USBInterface.usbBuffer[0];
                 lock (USBInterface.usbBuffer.SyncRoot) { USBInterface.usbBuffer.RemoveAt(0); };
 
@@ -678,7 +685,8 @@ namespace ValdeZa
                     //logging value end
 
                     if (prs.ParseMode(Convert.ToString(curbyte[9], 2).PadLeft(8, '0')) == "Ω") { info = info + " " + prs.ParseOhmMode(Convert.ToString(curbyte[13], 2).PadLeft(8, '0')) + "Ω"; //add multiplier here
-                        //logging
+                        //logging: byte 13 has its ohm meaning here, not m or μ
+                        doubleValue = answer;
                         if (prs.ParseOhmMode(Convert.ToString(curbyte[13], 2).PadLeft(8, '0'))== "k")
                         {
                             doubleValue *= 1000;
@@ -927,14 +935,15 @@ namespace ValdeZa
         {
             logChart.Series[0].Points.Clear();
             logChart.Series[1].Points.Clear();
+            // A running time base goes on from zero.
             if (logger != null)
-                logger.Reset();
+                if (logger.IsRunning) logger.Restart(); else logger.Reset();
         }
 
         private void clearDMMChartToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dmmChart.Series[0].Points.Clear();
-            logger2.Reset();
+            if (logger2.IsRunning) logger2.Restart(); else logger2.Reset();
         }
 
         private void clearBothToolStripMenuItem_Click(object sender, EventArgs e)
@@ -943,9 +952,9 @@ namespace ValdeZa
             logChart.Series[1].Points.Clear();
             dmmChart.Series[0].Points.Clear();
             if(logger!=null)
-                logger.Reset();
+                if (logger.IsRunning) logger.Restart(); else logger.Reset();
             if(logger2!=null)
-                logger2.Reset();
+                if (logger2.IsRunning) logger2.Restart(); else logger2.Reset();
         }
     }
 }

@@ -107,8 +107,10 @@ namespace ValdeZa
                 if (UnitOfMeasure == "Ω")
                 {
                     // Byte 13 is read against a different table in ohm mode, so the same pattern
-                    // that means "μ" elsewhere is not used here.
+                    // that means "μ" elsewhere is not used here, and the prefix applied above is
+                    // undone.
                     Value = Value + " " + ParseOhmMode(Convert.ToString(inputBytes[13], 2).PadLeft(8, '0')) + "Ω";
+                    RectifiedValue = numValue;
 
                     if (ParseOhmMode(Convert.ToString(inputBytes[13], 2).PadLeft(8, '0')) == "k")
                         RectifiedValue = RectifiedValue * 1000;

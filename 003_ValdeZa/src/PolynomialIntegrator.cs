@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace ValdeZa
 {
@@ -16,10 +17,10 @@ namespace ValdeZa
         /// <param name="input">a string representation of a double containing the +/- sign</param>
         /// <param name="outvalue">the double output</param>
         public void ParsePlusMinus(string input, ref double outvalue) { //returns the appropriate negative/positive double value.
-            // A leading sign is stripped and applied by hand. An empty input makes Substring
-            // throw.
-            if (input.Substring(0, 1) == "+") outvalue = Convert.ToDouble(input.Substring(1));
-            else if (input.Substring(0, 1) == "-") outvalue = Convert.ToDouble(input.Substring(1)) * -1;
+            // A leading sign is stripped and applied by hand; a sign alone stands for 1. An empty
+            // input makes Substring throw.
+            if (input.Substring(0, 1) == "+") outvalue = input.Length == 1 ? 1 : Convert.ToDouble(input.Substring(1));
+            else if (input.Substring(0, 1) == "-") outvalue = (input.Length == 1 ? 1 : Convert.ToDouble(input.Substring(1))) * -1;
             else outvalue = Convert.ToDouble(input);
         }
        /// <summary>
@@ -34,6 +35,7 @@ namespace ValdeZa
             // Reset first so results from an earlier call never carry over.
             DeltaQ = 0; Pow = 0;
             if (expression != "") {
+                expression = Regex.Replace(expression, @"x(?!\^)", "x^1"); // A bare x (Cx) is x^1.
                 double[] Coefs = new double[50]; //Extremely high limit on the amount of terms
                 int[] Exponents = new int[50];
                 char[] PlusMinus = { '+', '-' };
@@ -45,19 +47,19 @@ namespace ValdeZa
                     if (expression.LastIndexOf('+') > expression.LastIndexOf('x') || expression.LastIndexOf('-') > expression.LastIndexOf('x')) ConstantTerm = true;
                     else ConstantTerm = false;
                     int[] XIndexes = new int[50];
-                    int LastFoundIndex=0;
+                    int LastFoundIndex=-1; // so that an x at index 0 is found too
                     for (int i = 0; i < NumIncTerms; i++) { //Get the indexes of all of the x's in the string.
                         LastFoundIndex = expression.IndexOf("x", LastFoundIndex+1); //Gets the next first index of character'x'
                         XIndexes[i] = LastFoundIndex;
                     }
                     int LastX=0;
                     for (int i=0; i < NumIncTerms; i++) { //Gets the individual coefficients and exponents.
-                        // A term with no text before its x gets a coefficient of 0.
+                        // A term with no text before its x gets a coefficient of 1.
                         if (expression.Substring(LastX, XIndexes[i] - LastX) != "")
                         {
                             ParsePlusMinus(expression.Substring(LastX, XIndexes[i] - LastX), ref Coefs[i]);
                         }
-                        else Coefs[i] = 0;
+                        else Coefs[i] = 1;
                         LastX = XIndexes[i]; //take note of the last index of a found X
                         // With no constant term, the last exponent runs to the end of the string,
                         // so there is no sign to stop at.
