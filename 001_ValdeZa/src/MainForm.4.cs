@@ -338,19 +338,13 @@ namespace ValdeZa
             tsbutton2.Enabled = false;
         }
 
-        private delegate void SetValuesDel(double t_new, double t_old, double chrono_new, double chrono_old, double chronometer, double now);
         /// <summary>
-        /// Called from LogDMM with the last two temperatures (K) and their times. The heat
-        /// balance is the running sum of DeltaQ, the exchange rate is Pow.
+        /// Called from LogDMM, on the UI thread, with the last two temperatures (K) and their
+        /// times. The heat balance is the running sum of DeltaQ, the exchange rate is Pow.
         /// </summary>
         public void SetValues(double t_new, double t_old, double chrono_new, double chrono_old, double chronometer, double now)
         {
-            if (heatChart.InvokeRequired)
-            {
-                SetValuesDel d = new SetValuesDel(SetValues);
-                this.Invoke(d, new object[] { t_new, t_old, chrono_new, chrono_old, chronometer, now });
-            }
-            else if (heatlogging)
+            if (heatlogging)
             {
                 PolynomialIntegrator integrator = new PolynomialIntegrator();
                 integrator.IntegrateAndCalculate(heatexpression, t_new, t_old, chrono_new, chrono_old);
