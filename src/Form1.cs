@@ -43,7 +43,6 @@ namespace ValdeZa
             string[] ArrayComPortsNames = null;
             int index = -1;
             string ComPortName = null;
-            System.IO.Ports.SerialPort VoltPort = new System.IO.Ports.SerialPort();
 
             ArrayComPortsNames = System.IO.Ports.SerialPort.GetPortNames();
             if (ArrayComPortsNames.Length > 0)
@@ -252,7 +251,7 @@ namespace ValdeZa
                 // this exchange uses the port. The flag is not cleared if WriteAndRead throws.
                 istimeout = true;
                 System.Threading.Thread.Sleep(50);
-                string fromserial = WriteAndRead("SOUT0\r");
+                WriteAndRead("SOUT0\r");
                 System.Threading.Thread.Sleep(50);
                 istimeout = false;
             }
@@ -268,7 +267,7 @@ namespace ValdeZa
             {
                 istimeout = true;
                 System.Threading.Thread.Sleep(50);
-                string fromserial = WriteAndRead("SOUT1\r");
+                WriteAndRead("SOUT1\r");
                 System.Threading.Thread.Sleep(50);
                 istimeout = false;
             }
@@ -291,15 +290,15 @@ namespace ValdeZa
                 System.Threading.Thread.Sleep(50);
                 if (vtemp < 10)
                 {
-                    string fromserial = WriteAndRead("VOLT00" + vtemp.ToString("F0") + "\r");
+                    WriteAndRead("VOLT00" + vtemp.ToString("F0") + "\r");
                 }
                 else if (vtemp >= 10 && vtemp < 100)
                 {
-                    string fromserial = WriteAndRead("VOLT0" + vtemp.ToString("F0") + "\r");
+                    WriteAndRead("VOLT0" + vtemp.ToString("F0") + "\r");
                 }
                 else
                 {
-                    string fromserial = WriteAndRead("VOLT" + vtemp.ToString("F0") + "\r");
+                    WriteAndRead("VOLT" + vtemp.ToString("F0") + "\r");
                 }
                 System.Threading.Thread.Sleep(50);
                 istimeout = false;
@@ -322,15 +321,15 @@ namespace ValdeZa
                 System.Threading.Thread.Sleep(50);
                 if (ctemp < 10)
                 {
-                    string fromserial = WriteAndRead("CURR00" + ctemp.ToString("F0") + "\r");
+                    WriteAndRead("CURR00" + ctemp.ToString("F0") + "\r");
                 }
                 else if (ctemp >= 10 && ctemp < 100)
                 {
-                    string fromserial = WriteAndRead("CURR0" + ctemp.ToString("F0") + "\r");
+                    WriteAndRead("CURR0" + ctemp.ToString("F0") + "\r");
                 }
                 else
                 {
-                    string fromserial = WriteAndRead("CURR" + ctemp.ToString("F0") + "\r");
+                    WriteAndRead("CURR" + ctemp.ToString("F0") + "\r");
                 }
                 System.Threading.Thread.Sleep(50);
                 istimeout = false;
@@ -626,7 +625,7 @@ namespace ValdeZa
             {
                 byte[] curbyte = null;
                 int cnt = 0;
-                while (USBInterface.usbBuffer.Count > cnt && ((byte[])USBInterface.usbBuffer[cnt]) == null)
+                while (USBInterface.usbBuffer.Count > cnt && USBInterface.usbBuffer[cnt] == null)
                 {
                     lock (USBInterface.usbBuffer.SyncRoot) { USBInterface.usbBuffer.RemoveAt(0); };
                 }

@@ -69,7 +69,6 @@ public partial class MainForm : Form {
 			catch (Exception) { excelApp = null; }
 			if (excelApp != null)
 			{
-				var missing = System.Reflection.Missing.Value;
 				Microsoft.Office.Interop.Excel.Workbook workBook = excelApp.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
 				dynamic workSheet;
 				dynamic workSheet1;
@@ -92,7 +91,7 @@ public partial class MainForm : Form {
 					// apostrophe makes Excel keep the cell as text instead of converting it to a
 					// time value. Milliseconds are appended because ToLongTimeString leaves them
 					// out.
-					workSheet.Cells[counter + 2, 2] ="'"+ DateTime.FromOADate((double)logChart.Series["Voltage"].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate((double)logChart.Series["Voltage"].Points[counter].YValues[1]).Millisecond.ToString("000");
+					workSheet.Cells[counter + 2, 2] ="'"+ DateTime.FromOADate(logChart.Series["Voltage"].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate(logChart.Series["Voltage"].Points[counter].YValues[1]).Millisecond.ToString("000");
 					workSheet.Cells[counter + 2, 3] = logChart.Series["Voltage"].Points[counter].YValues[0];
 					// The Current series is read with the Voltage index, so both series must
 					// always hold the same number of points.
@@ -121,7 +120,7 @@ public partial class MainForm : Form {
 				for (int counter = 0; counter < this.dmmChart.Series[0].Points.Count ; counter++)
 				{
 					workSheet1.Cells[counter + 2, 1] = dmmChart.Series[0].Points[counter].XValue;
-					workSheet1.Cells[counter + 2, 2] = "'"+DateTime.FromOADate((double)dmmChart.Series[0].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate((double)dmmChart.Series[0].Points[counter].YValues[1]).Millisecond.ToString("000");
+					workSheet1.Cells[counter + 2, 2] = "'"+DateTime.FromOADate(dmmChart.Series[0].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate(dmmChart.Series[0].Points[counter].YValues[1]).Millisecond.ToString("000");
 					workSheet1.Cells[counter + 2, 3] = dmmChart.Series[0].Points[counter].YValues[0];
 					progbar.PerformStep();
 				}
@@ -146,7 +145,7 @@ public partial class MainForm : Form {
 				{
 
 					workSheet2.Cells[counter + 2, 1] = heatChart.Series[0].Points[counter].XValue;
-					workSheet2.Cells[counter + 2, 2] = "'"+DateTime.FromOADate((double)heatChart.Series[0].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate((double)heatChart.Series[0].Points[counter].YValues[1]).Millisecond.ToString("000");
+					workSheet2.Cells[counter + 2, 2] = "'"+DateTime.FromOADate(heatChart.Series[0].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate(heatChart.Series[0].Points[counter].YValues[1]).Millisecond.ToString("000");
 					workSheet2.Cells[counter + 2, 3] = heatChart.Series[0].Points[counter].YValues[0];
 					// Both heat series are read with one index, so they must stay equal in length.
 					workSheet2.Cells[counter + 2, 4] = heatChart.Series[1].Points[counter].YValues[0];
@@ -171,7 +170,7 @@ public partial class MainForm : Form {
 				for (int counter = 0; counter < this.powChart.Series[0].Points.Count; counter++)
 				{
 					workSheet3.Cells[counter + 2, 1] = powChart.Series[0].Points[counter].XValue;
-					workSheet3.Cells[counter + 2, 2] = "'"+DateTime.FromOADate((double)powChart.Series[0].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate((double)powChart.Series[0].Points[counter].YValues[1]).Millisecond.ToString("000");
+					workSheet3.Cells[counter + 2, 2] = "'"+DateTime.FromOADate(powChart.Series[0].Points[counter].YValues[1]).ToLongTimeString()+"."+DateTime.FromOADate(powChart.Series[0].Points[counter].YValues[1]).Millisecond.ToString("000");
 					workSheet3.Cells[counter + 2, 3] = powChart.Series[0].Points[counter].YValues[0];
 					// Both power series are read with one index, so they must stay equal in
 					// length.

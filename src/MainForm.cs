@@ -252,7 +252,7 @@ namespace ValdeZa
                 int i = 0; 
                 // Null entries at the front of the shared buffer are dropped under its lock before
                 // the first real report is taken; a buffer of nulls alone leaves nothing to take.
-                while (USBInterface.usbBuffer.Count > i && ((byte[])USBInterface.usbBuffer[i])==null)
+                while (USBInterface.usbBuffer.Count > i && USBInterface.usbBuffer[i]==null)
                     lock(USBInterface.usbBuffer.SyncRoot)
                     USBInterface.usbBuffer.RemoveAt(i); 
                 if (USBInterface.usbBuffer.Count == 0) return;
