@@ -73,28 +73,28 @@ namespace ValdeZa
                 string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), @"InstruMan\");
                 // XML Material Settings file writing
                 if (File.Exists(Path.Combine(path, "settings.xml"))) File.Delete(Path.Combine(path, "settings.xml"));
-                XmlDocument xml2 = new XmlDocument();
-                XmlDeclaration dec = xml2.CreateXmlDeclaration("1.0", "UTF-8", null);
-                XmlElement root2 = xml2.DocumentElement;
-                xml2.InsertBefore(dec, root2);
+                XmlDocument xml = new XmlDocument();
+                XmlDeclaration dec = xml.CreateXmlDeclaration("1.0", "UTF-8", null);
+                XmlElement root = xml.DocumentElement;
+                xml.InsertBefore(dec, root);
                 // The file has one Entry element per row of the materials table, each holding a
                 // name and an expression attribute. An empty table writes only an empty Materials
                 // root.
-                XmlElement stuff = xml2.CreateElement(string.Empty, "Materials", string.Empty);
-                xml2.AppendChild(stuff);
-                DataRow[] dtt = listofmediums.Select();
-                XmlElement[] Menu = new XmlElement[dtt.Length];
+                XmlElement materials = xml.CreateElement(string.Empty, "Materials", string.Empty);
+                xml.AppendChild(materials);
+                DataRow[] rows = listofmediums.Select();
+                XmlElement[] entries = new XmlElement[rows.Length];
 
                 int z = 0;
-                foreach (DataRow rem in dtt)
+                foreach (DataRow row in rows)
                 {
-                    Menu[z] = xml2.CreateElement(string.Empty, "Entry", string.Empty);
-                    Menu[z].SetAttribute("name", rem["Name"].ToString());
-                    Menu[z].SetAttribute("expression", rem["Expression"].ToString());
-                    stuff.AppendChild(Menu[z]);
+                    entries[z] = xml.CreateElement(string.Empty, "Entry", string.Empty);
+                    entries[z].SetAttribute("name", row["Name"].ToString());
+                    entries[z].SetAttribute("expression", row["Expression"].ToString());
+                    materials.AppendChild(entries[z]);
                     z++;
                 }
-                xml2.Save(Path.Combine(path, "settings.xml"));
+                xml.Save(Path.Combine(path, "settings.xml"));
 
                 // The size is captured before serializing, so the next start restores this window
                 // size.
@@ -389,14 +389,14 @@ namespace ValdeZa
                 // first '#' and the '&', and between the '&' and the next '#'. For example,
                 // "x#aaa&bbb#y" gives "aaa" and "bbb".
                 string idxvidpid = "#"; string idxpid1 = "&"; string idxpid2 = "#";
-                int firsthash = selectedDevice.IndexOf(idxvidpid); int moe = selectedDevice.IndexOf(idxpid1); int secondhash = selectedDevice.IndexOf(idxpid2, firsthash + 1);
+                int firsthash = selectedDevice.IndexOf(idxvidpid); int ampersand = selectedDevice.IndexOf(idxpid1); int secondhash = selectedDevice.IndexOf(idxpid2, firsthash + 1);
                 // One stopwatch is shared by the supply log and the meter log, so it is started
                 // only if the supply log has not already started it.
                 if (!logger.IsRunning) logger.Start();
                 log2running = true;
 
-                string cropvid = selectedDevice.Substring(firsthash + 1, moe - (firsthash + 1));
-                string croppid = selectedDevice.Substring(moe + 1, secondhash - (moe + 1));
+                string cropvid = selectedDevice.Substring(firsthash + 1, ampersand - (firsthash + 1));
+                string croppid = selectedDevice.Substring(ampersand + 1, secondhash - (ampersand + 1));
                 usb = new USBInterface(cropvid, croppid);
                 usb.Connect();
 

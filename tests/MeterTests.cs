@@ -21,7 +21,7 @@ namespace ValdeZa.Tests
         const string OutOfRange = "00 64 00 00 B0 00 C0 A0 00 6A B0 F0 00 00";
 
         [Fact]
-        public void MeterJob()
+        public void MeterReadingsAreShownChartedAndSaved()
         {
             MainForm form = Bench.Open(null, ParserTests.Volts1234DC, AmpsAC, KiloOhms, Celsius, OutOfRange);
             Assert.Equal("hid#vid_1244&pid_d237#1", Bench.Get<ToolStripComboBox>(form, "tsdmmList").Text);

@@ -56,7 +56,7 @@ namespace ValdeZa.Tests
         }
 
         [Fact]
-        public void SupplyJob()
+        public void SupplyIsSetPolledLoggedAndSaved()
         {
             MainForm form = OpenSupply();
             Assert.Equal(12.0m, Bench.Get<NumericUpDown>(form, "voltBox").Value);
