@@ -154,6 +154,19 @@ namespace ValdeZa
             return toret;
         }
 
+        /// <summary>
+        /// A port to the supply: 9600 baud, 8N1, no handshake, with 200 ms read and write
+        /// timeouts. MainForm and VoltageLooper open theirs with it too.
+        /// </summary>
+        public static System.IO.Ports.SerialPort SupplyPort(string name)
+        {
+            System.IO.Ports.SerialPort VoltPort = new System.IO.Ports.SerialPort(name, 9600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
+            VoltPort.Handshake = System.IO.Ports.Handshake.None;
+            VoltPort.WriteTimeout = 200;
+            VoltPort.ReadTimeout = 200;
+            return VoltPort;
+        }
+
         private void label1_Click(object sender, EventArgs e)
         {
 
@@ -167,11 +180,7 @@ namespace ValdeZa
         {
             comList.Enabled = false;
             selectBtn.Enabled = false;
-            // 9600 baud, 8N1, no handshake, with 200 ms read and write timeouts.
-            VoltPort = new System.IO.Ports.SerialPort(comList.Text, 9600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
-            VoltPort.Handshake = System.IO.Ports.Handshake.None;
-            VoltPort.WriteTimeout = 200;
-            VoltPort.ReadTimeout = 200;
+            VoltPort = SupplyPort(comList.Text);
             try
             {
                 VoltPort.Open();

@@ -129,10 +129,7 @@ namespace ValdeZa
             if (!CanLogOnto(logChart)) return;
             tscomList.Enabled = false;
             tsselectBtn.Enabled = false;
-            VoltPort = new SerialPort(tscomList.Text, 9600, Parity.None, 8, StopBits.One);
-            VoltPort.Handshake = Handshake.None;
-            VoltPort.WriteTimeout = 200;
-            VoltPort.ReadTimeout = 200;
+            VoltPort = Form1.SupplyPort(tscomList.Text);
             try
             {
                 VoltPort.Open();

@@ -27,10 +27,7 @@ namespace ValdeZa
 
         private void startBtn_Click(object sender, EventArgs e)
         {
-            LoopPort = new SerialPort(portList.Text, 9600, Parity.None, 8, StopBits.One);
-            LoopPort.Handshake = Handshake.None;
-            LoopPort.WriteTimeout = 200;
-            LoopPort.ReadTimeout = 200;
+            LoopPort = Form1.SupplyPort(portList.Text);
             try
             {
                 LoopPort.Open();
