@@ -19,8 +19,9 @@ namespace ValdeZa
         public void ParsePlusMinus(string input, ref double outvalue) { //returns the appropriate negative/positive double value.
             // A leading sign is stripped and applied by hand; a sign alone stands for 1. An empty
             // input makes Substring throw.
-            if (input.Substring(0, 1) == "+") outvalue = input.Length == 1 ? 1 : Convert.ToDouble(input.Substring(1));
-            else if (input.Substring(0, 1) == "-") outvalue = (input.Length == 1 ? 1 : Convert.ToDouble(input.Substring(1))) * -1;
+            if (input == "+" || input == "-") input += "1";
+            if (input.Substring(0, 1) == "+") outvalue = Convert.ToDouble(input.Substring(1));
+            else if (input.Substring(0, 1) == "-") outvalue = Convert.ToDouble(input.Substring(1)) * -1;
             else outvalue = Convert.ToDouble(input);
         }
        /// <summary>
