@@ -198,15 +198,13 @@ public partial class MainForm : Form {
 				progbar.CustomColor=Brushes.LightGreen;
 				progbar.PerformStep();
 				Thread.Sleep(2000);
-				this.Controls.Remove(progPanel);
-				progPanel.Dispose();
 			}
 			else
 			{
 				MessageBox.Show("Excel is not properly installed!!","Error!",MessageBoxButtons.OK,MessageBoxIcon.Hand);
-				this.Controls.Remove(progPanel);
-				progPanel.Dispose();
 			}
+			this.Controls.Remove(progPanel);
+			progPanel.Dispose();
 		}
 	}
 	
