@@ -55,14 +55,11 @@ namespace USBHIDDRIVER
         public bool Connect()
         {
             devicePath = null;
-            List<string> files = new List<string>(DeviceFiles());
-            files.Sort(StringComparer.Ordinal);
-            foreach (string path in files)
+            foreach (string name in getDeviceList())
             {
-                string name = Path.GetFileName(path);
-                if (Contains(name, vid) && (pid == null || Contains(name, pid)))
+                if (pid == null || Contains(name, pid))
                 {
-                    devicePath = path;
+                    devicePath = Path.Combine(Environment.GetEnvironmentVariable("USBHID_DEVICES"), name);
                     return true;
                 }
             }
